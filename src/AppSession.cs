@@ -1,0 +1,80 @@
+/*
+ * Holds the changing state of one session, and the constructor gives every property a starting
+ * value, so no list is null and the counters start at zero. Callers read and set the properties
+ * directly, and SetData swaps in the result and log lists together while refreshing the UTC
+ * timestamp.
+ */
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace Obsalin
+{
+    public class AppSession
+    {
+        // Propiedades (Public Properties)
+        public string Code { get; set; }
+        public string Name { get; set; }
+        public string LastProcess { get; set; }
+        public string SearchKeyword { get; set; }
+        public string Category { get; set; }
+        public int TargetLimit { get; set; }
+        public bool IsDebug { get; set; }
+        public bool IsLoadImage { get; set; }
+        public int Page { get; set; }
+        public int ScrollKe { get; set; }
+        public bool IsProcessing { get; set; }
+        public bool IsStopScroll { get; set; }
+        public AppSettings Cfg { get; set; }
+        public List<LeadTarget> Targets { get; set; }
+        public List<Lead> Results { get; set; }
+        public List<Log> Logs { get; set; }
+        public List<string> ListIds { get; set; }
+        public List<string> ListIdsStr { get; set; }
+        public int JmlInsert { get; set; }
+        public int JmlUpdate { get; set; }
+        public int JmlIgnored { get; set; }
+        public DateTime LastUpdate { get; set; }
+
+        // Konstruktor (Constructor)
+        public AppSession(string code, string name, AppSettings cfg)
+        {
+            Code = code;
+            Name = name;
+            LastProcess = "";
+            SearchKeyword = "";
+            Category = "";
+            // Starts at 10 until a caller sets another limit.
+            TargetLimit = 10;
+            IsDebug = false;
+            IsLoadImage = false;
+            // Page and ScrollKe both count from 1, not 0.
+            Page = 1;
+            ScrollKe = 1;
+            IsProcessing = false;
+            IsStopScroll = false;
+            Cfg = cfg;
+            // Every list starts empty, not null, so callers can add to it at once.
+            Targets = new List<LeadTarget>();
+            Results = new List<Lead>();
+            Logs = new List<Log>();
+            ListIds = new List<string>();
+            ListIdsStr = new List<string>();
+            JmlInsert = 0;
+            JmlUpdate = 0;
+            JmlIgnored = 0;
+            // Both this line and SetData use UTC, so the timestamps stay on one clock.
+            LastUpdate = DateTime.UtcNow;
+        }
+
+        // Metode Publik (Public Methods)
+        public void SetData(List<Lead> results, List<Log> logs)
+        {
+            // The given list references are stored as they are, so the caller's later changes show
+            // here, and null is not rejected.
+            Results = results;
+            Logs = logs;
+            LastUpdate = DateTime.UtcNow;
+        }
+    }
+}
