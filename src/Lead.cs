@@ -1,0 +1,9 @@
+/*
+ * One lead gathered from a listing.
+ */
+namespace Obsalin
+{
+    public class Lead
+    {
+    }
+}

@@ -1,0 +1,9 @@
+/*
+ * One target that a session gathers leads for.
+ */
+namespace Obsalin
+{
+    public class LeadTarget
+    {
+    }
+}

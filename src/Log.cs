@@ -1,0 +1,9 @@
+/*
+ * One entry of a session's log.
+ */
+namespace Obsalin
+{
+    public class Log
+    {
+    }
+}
