@@ -11,7 +11,6 @@ namespace Obsalin
 {
     public class AppSession
     {
-        // Propiedades (Public Properties)
         public string Code { get; set; }
         public string Name { get; set; }
         public string LastProcess { get; set; }
@@ -35,7 +34,6 @@ namespace Obsalin
         public int JmlIgnored { get; set; }
         public DateTime LastUpdate { get; set; }
 
-        // Konstruktor (Constructor)
         public AppSession(string code, string name, AppSettings cfg)
         {
             Code = code;
@@ -66,7 +64,6 @@ namespace Obsalin
             LastUpdate = DateTime.UtcNow;
         }
 
-        // Metode Publik (Public Methods)
         public void SetData(List<Lead> results, List<Log> logs)
         {
             // The given list references are stored as they are, so the caller's later changes show
