@@ -3,6 +3,7 @@
  * from JSON (the first argument, or a short built-in text).
  */
 #:project ../src/App.csproj
+#:package Newtonsoft.Json@13.0.4
 #:property PublishAot=false
 #:property Nullable=disable
 using System;
